@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Bass : MonoBehaviour {
+	
+	
+	void OnMouseDown(){
+		// Needs an AudioSource here; each tap restarts it from the beginning.
+		audio.Play();
+		
+	}		
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Click_hihate : MonoBehaviour {
+	
+		
+	void Start () {
+				
+	}
+	void Update () {
+			
+	}
+	public void SetAnimeFalse(){		
+		// Needs an Animator on this object; it only clears "pos".
+		gameObject.GetComponent<Animator>().SetBool("pos", false);		
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class clickToShowMarginAndThenAlign : MonoBehaviour {
+	
+	private AdmobVNTIS x;
+	
+	void Start(){
+		this.x = (AdmobVNTIS)(GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS"));
+	}
+
+	void  OnMouseDown (){
+		// Margins are set first, then a single bottom-align rule is applied.
+		x.setMargins(0.1f, 0.0f);
+		AdmobVNTIS.Rules[] rs = new AdmobVNTIS.Rules[1];
+		rs[0] = AdmobVNTIS.Rules.ALIGN_PARENT_BOTTOM;
+		// Passing rs.Length keeps the count equal to the array size.
+		x.setRules(rs, rs.Length);
+	}
+}
