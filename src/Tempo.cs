@@ -84,7 +84,7 @@ public class Tempo : MonoBehaviour {
 				SetSprite();
 				// Speed and saved values change only on release, while the sprite updates during
 				// the drag.
-				Metronom.SetSpeedAnimation(sprite_temp_number);
+				Sounds1.SetSpeedAnimation();
 				IsMove = false;
 				PlayerPrefs.SetInt("temp", sprite_temp_number);
 				PlayerPrefs.SetFloat("temp_position", polzunok.transform.position.x);
