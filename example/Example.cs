@@ -1,6 +1,7 @@
 // The engine's part, done by hand: lays out the scene that the scripts expect, calls every
 // object's Start, then turns each line read into one frame:
-//   touch began|moved|ended X Y   one finger at pixel (X, Y)
+//   touch began|moved|ended|canceled X Y [FINGER]
+//                                 one finger (0 if not given) at pixel (X, Y)
 //   click X Y                     the mouse pressed at (X, Y)
 //   event OBJECT METHOD [N]       an animation event sent to OBJECT
 // Screen 1000 x 600, camera at the origin, orthographicSize 3: pixel (X, Y) is world (X/100 - 5, Y/100 - 3).
@@ -88,9 +89,10 @@ public static class Example {
 
 	public static void RunLine (string line) {
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-		if (words.Length == 4 && words[0] == "touch") {
+		if ((words.Length == 4 || words.Length == 5) && words[0] == "touch") {
 			TouchPhase phase = Enum.Parse<TouchPhase>(words[1], true);
-			Input.touches = new[] { new Touch { position = Pixel(words[2], words[3]), phase = phase } };
+			int finger = words.Length == 5 ? int.Parse(words[4]) : 0;
+			Input.touches = new[] { new Touch { position = Pixel(words[2], words[3]), phase = phase, fingerId = finger } };
 			SendToAll("Update");
 			Input.touches = new Touch[0];
 		} else if (words.Length == 3 && words[0] == "click") {

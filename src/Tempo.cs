@@ -6,6 +6,7 @@ public class Tempo : MonoBehaviour {
 	public Ray2D ray;
 	public RaycastHit2D hit;
 	bool IsMove;
+	int moveFinger;
 	public GameObject polzunok;
 	public GameObject temp;
 	public static int sprite_temp_number;
@@ -27,6 +28,7 @@ public class Tempo : MonoBehaviour {
 			if (touch.phase.Equals(TouchPhase.Began) && hit.collider!=null && hit.collider.gameObject.name=="Tempo")
 			{
 				IsMove = true;
+				moveFinger = touch.fingerId;
 				// The handle follows the finger only inside [1.94, 4.32); outside, it stays where
 				// it was.
 				if(touchPosition.x>=1.94f &&touchPosition.x<4.32f)
@@ -35,7 +37,7 @@ public class Tempo : MonoBehaviour {
 				}
 			}
 
-			if(touch.phase.Equals(TouchPhase.Moved) && IsMove)
+			if(touch.phase.Equals(TouchPhase.Moved) && IsMove && touch.fingerId == moveFinger)
 			{
 
 				if(touchPosition.x>=1.94f &&touchPosition.x<4.32f)
@@ -63,7 +65,7 @@ public class Tempo : MonoBehaviour {
 				SetSprite();
 			}
 
-			if (touch.phase.Equals(TouchPhase.Ended) && IsMove)
+			if ((touch.phase.Equals(TouchPhase.Ended) || touch.phase.Equals(TouchPhase.Canceled)) && IsMove && touch.fingerId == moveFinger)
 			{
 				if(polzunok.transform.position.x<2.42f)
 				{
@@ -82,8 +84,8 @@ public class Tempo : MonoBehaviour {
 					sprite_temp_number = 4;
 				}
 				SetSprite();
-				// Speed and saved values change only on release, while the sprite updates during
-				// the drag.
+				// Speed and saved values change only on release or cancel, while the sprite updates
+				// during the drag.
 				Sounds1.SetSpeedAnimation();
 				IsMove = false;
 				PlayerPrefs.SetInt("temp", sprite_temp_number);

@@ -169,11 +169,12 @@ namespace UnityEngine {
 		}
 	}
 
-	public enum TouchPhase { Began, Moved, Ended }
+	public enum TouchPhase { Began, Moved, Ended, Canceled }
 
 	public struct Touch {
 		public Vector2 position;
 		public TouchPhase phase;
+		public int fingerId;
 	}
 
 	// The example sets these for one frame.
