@@ -12,7 +12,7 @@ public class MenuScript : MonoBehaviour
    {	
 		anim = gameObject.GetComponent<Animator>();
 		// The result is unused; the call matters only because it moves this object.
-		Vector2 screenSize = CalculateScreenSizeInWorldCoords();
+		CalculateScreenSizeInWorldCoords();
    }
 	
 	void Update ()
