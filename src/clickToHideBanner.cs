@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class clickToHideBanner : MonoBehaviour {
 
-	private AdmobVNTIS x;
+	private AdmobVNTIS admob;
 	
 	void Start(){
 		// Needs an active object named AdmobVNTISObject holding AdmobVNTIS when Start runs.
-		this.x = (AdmobVNTIS)(GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS"));
+		this.admob = (AdmobVNTIS)(GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS"));
 	}
 
 	void  OnMouseDown (){
-		x.hideBanner();
+		admob.hideBanner();
 	}
 }

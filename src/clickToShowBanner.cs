@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class clickToShowBanner : MonoBehaviour {
 	
-	private AdmobVNTIS x;
+	private AdmobVNTIS admob;
 	
 	void Start(){
-		this.x = (AdmobVNTIS)(GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS"));
+		this.admob = (AdmobVNTIS)(GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS"));
 	}
 
 	void  OnMouseDown (){
-		x.showBanner();
+		admob.showBanner();
         // Shows 30% of the screen size in pixels; 1080x1920 prints about "324 576".
         this.guiText.text =  (0.3 * Screen.width) + " "  + (0.3 * Screen.height);
 	}

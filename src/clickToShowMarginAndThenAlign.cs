@@ -2,18 +2,18 @@ using UnityEngine;
 
 public class clickToShowMarginAndThenAlign : MonoBehaviour {
 	
-	private AdmobVNTIS x;
+	private AdmobVNTIS admob;
 	
 	void Start(){
-		this.x = (AdmobVNTIS)(GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS"));
+		this.admob = (AdmobVNTIS)(GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS"));
 	}
 
 	void  OnMouseDown (){
 		// Margins are set first, then a single bottom-align rule is applied.
-		x.setMargins(0.1f, 0.0f);
+		admob.setMargins(0.1f, 0.0f);
 		AdmobVNTIS.Rules[] rs = new AdmobVNTIS.Rules[1];
 		rs[0] = AdmobVNTIS.Rules.ALIGN_PARENT_BOTTOM;
 		// Passing rs.Length keeps the count equal to the array size.
-		x.setRules(rs, rs.Length);
+		admob.setRules(rs, rs.Length);
 	}
 }

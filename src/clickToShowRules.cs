@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class clickToShowRules : MonoBehaviour {
 	
-	private AdmobVNTIS x;
+	private AdmobVNTIS admob;
 	
 	void Start(){
-		this.x = (AdmobVNTIS)(GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS"));
+		this.admob = (AdmobVNTIS)(GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS"));
 	}
 
 	void  OnMouseDown (){
@@ -13,6 +13,6 @@ public class clickToShowRules : MonoBehaviour {
 		rs[0] = AdmobVNTIS.Rules.ALIGN_PARENT_LEFT;
 		rs[1] = AdmobVNTIS.Rules.CENTER_VERTICAL;
 		// The count comes from rs.Length, so it always matches the two filled rules.
-		x.setRules(rs, rs.Length);
+		admob.setRules(rs, rs.Length);
 	}
 }
